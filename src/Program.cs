@@ -17,7 +17,7 @@ string url21 = "";
 Version version23 = null;
 try
  {
-dudas34  = new System.Xml.XmlTextReader("http://update-server.example/update/update.xml"); 
+dudas34  = new System.Xml.XmlTextReader(Environment.GetEnvironmentVariable("SILENCEPC_UPDATE_URL") ?? "http://update-server.example/update/update.xml"); 
 dudas34.DtdProcessing = System.Xml.DtdProcessing.Ignore;
 // Load document root
  dudas34.MoveToContent();
@@ -77,6 +77,9 @@ if (applicationVersion.CompareTo(version23) < 0)
             if (Uri.TryCreate(url21, UriKind.Absolute, out downloadUri) &&
                 (downloadUri.Scheme == Uri.UriSchemeHttp || downloadUri.Scheme == Uri.UriSchemeHttps))
             {
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start("xdg-open", url21);
+                else
                 System.Diagnostics.Process.Start(url21);
             }
             Application.Exit();
