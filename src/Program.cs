@@ -12,36 +12,36 @@ namespace SilencePC
         static void Main()
         {
             //Updating Section
-System.Xml.XmlTextReader dudas34 = null;
-string url21 = "";
-Version version23 = null;
+System.Xml.XmlTextReader reader = null;
+string url = "";
+Version latestVersion = null;
 try
  {
-dudas34  = new System.Xml.XmlTextReader(Environment.GetEnvironmentVariable("SILENCEPC_UPDATE_URL") ?? "http://update-server.example/update/update.xml"); 
-dudas34.DtdProcessing = System.Xml.DtdProcessing.Ignore;
+reader  = new System.Xml.XmlTextReader(Environment.GetEnvironmentVariable("SILENCEPC_UPDATE_URL") ?? "http://update-server.example/update/update.xml"); 
+reader.DtdProcessing = System.Xml.DtdProcessing.Ignore;
 // Load document root
- dudas34.MoveToContent();
+ reader.MoveToContent();
 string elementName = "";
-if ((dudas34.NodeType == System.Xml.XmlNodeType.Element) &&  (dudas34.Name == "SilencePC"))
+if ((reader.NodeType == System.Xml.XmlNodeType.Element) &&  (reader.Name == "SilencePC"))
 {
-	while (dudas34.Read())
+	while (reader.Read())
 	{
 // Check for element
-		if (dudas34.NodeType == System.Xml.XmlNodeType.Element)
+		if (reader.NodeType == System.Xml.XmlNodeType.Element)
 		{
-			elementName = dudas34.Name;
+			elementName = reader.Name;
 		}
 else
 		{
-			if ((dudas34.NodeType == System.Xml.XmlNodeType.Text) &&  dudas34.HasValue)
+			if ((reader.NodeType == System.Xml.XmlNodeType.Text) &&  reader.HasValue)
 			{
 				switch (elementName)
 				{
 					case "version":
-					version23 = new Version(dudas34.Value);
+					latestVersion = new Version(reader.Value);
 					break;
 					case "url":
-					url21 = dudas34.Value;
+					url = reader.Value;
 					break;
 				}
 			}
@@ -61,26 +61,26 @@ else
  finally
  {
 	// Close the file
-	if (dudas34 != null)
-	dudas34.Close();
+	if (reader != null)
+	reader.Close();
 
  }
 Version applicationVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-if (applicationVersion.CompareTo(version23) < 0) 
+if (applicationVersion.CompareTo(latestVersion) < 0) 
 {
-    String newVersion = "Version " + version23.Major + "." + version23.Minor + "." + version23.Build +
+    String newVersion = "Version " + latestVersion.Major + "." + latestVersion.Minor + "." + latestVersion.Build +
         " of SilencePC is now available, would you like to download it?";
     DialogResult result = MessageBox.Show(newVersion, 
        "Update Available", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         if (result == DialogResult.Yes){
             Uri downloadUri;
-            if (Uri.TryCreate(url21, UriKind.Absolute, out downloadUri) &&
+            if (Uri.TryCreate(url, UriKind.Absolute, out downloadUri) &&
                 (downloadUri.Scheme == Uri.UriSchemeHttp || downloadUri.Scheme == Uri.UriSchemeHttps))
             {
                 if (Environment.OSVersion.Platform == PlatformID.Unix)
-                    System.Diagnostics.Process.Start("xdg-open", url21);
+                    System.Diagnostics.Process.Start("xdg-open", url);
                 else
-                System.Diagnostics.Process.Start(url21);
+                System.Diagnostics.Process.Start(url);
             }
             Application.Exit();
             return;
