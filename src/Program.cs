@@ -54,8 +54,7 @@ else
  catch (Exception ee)
  {
 // Show the error
-	String StrError = ee.ToString();
-	MessageBox.Show(StrError,"Error",MessageBoxButtons.OK,MessageBoxIcon.Hand);
+	MessageBox.Show(ee.ToString(),"Error",MessageBoxButtons.OK,MessageBoxIcon.Hand);
 
  }
  finally
